@@ -1,0 +1,69 @@
+using UnityEngine;
+using ITS.UniversalFramework;
+
+public class HeroSelection : MonoBehaviour
+{
+    public GameObject spiderSelectBtn;
+    public GameObject hulkSelectBtn;
+
+    // Use this for initialization
+	void Start ()
+    {
+       
+		// Both values are read before the writes below, so the marker reflects the last saved
+		// choice.
+		int _spiderVal = PlayerPrefs.GetInt (ConstantsVariable.SpidermanCharacterPref);
+		int _hulkVal = PlayerPrefs.GetInt (ConstantsVariable.HulkCharacterPref);
+    
+
+		
+		PlayerPrefs.SetInt (ConstantsVariable.SpidermanCharacterPref, 0);
+		PlayerPrefs.SetInt (ConstantsVariable.HulkCharacterPref, 1);
+	
+		// Spiderman wins if both keys read 1; with neither set, Hulk is the default.
+		if (_spiderVal == 1) {
+
+			// Child 1 of each select button is its selection marker.
+			spiderSelectBtn.transform.GetChild(1).gameObject.SetActive(true);
+		
+		} else if (_hulkVal == 1) {
+			
+			hulkSelectBtn.transform.GetChild(1).gameObject.SetActive(true);
+		
+		} else {
+			
+			PlayerPrefs.SetInt (ConstantsVariable.HulkCharacterPref, 1);
+			PlayerPrefs.Save();
+			
+			hulkSelectBtn.transform.GetChild(1).gameObject.SetActive(true);
+		}
+
+    }
+	
+	public void SelectSpiderman(){
+		
+		// Both keys are written so only one reads 1.
+		PlayerPrefs.SetInt (ConstantsVariable.SpidermanCharacterPref, 1);
+		PlayerPrefs.SetInt (ConstantsVariable.HulkCharacterPref, 0);
+		PlayerPrefs.Save();
+		
+		spiderSelectBtn.transform.GetChild(1).gameObject.SetActive(true);
+		hulkSelectBtn.transform.GetChild(1).gameObject.SetActive(false);
+	}
+	
+	public void SelectHulk(){
+		
+		PlayerPrefs.SetInt (ConstantsVariable.SpidermanCharacterPref, 0);
+		PlayerPrefs.SetInt (ConstantsVariable.HulkCharacterPref, 1);
+		PlayerPrefs.Save();
+		
+		spiderSelectBtn.transform.GetChild(1).gameObject.SetActive(false);
+		hulkSelectBtn.transform.GetChild(1).gameObject.SetActive(true);
+		
+	}
+	
+	public void CloseHeroSelection(){
+
+		this.gameObject.SetActive (false);
+	}
+}
