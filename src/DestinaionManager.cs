@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class DestinaionManager : MonoBehaviour {
+
+    public bool isParking;
+}
