@@ -30,7 +30,7 @@ public class ExitButtonGameplayHandler : MonoBehaviour {
 	{
 		// load main menu
 		Time.timeScale = 1; // must be set back for en other time than exit clicked
-		Application.LoadLevel("MainMenu");
+		Application.LoadLevel(GameplayExitSceneName);
 		AdInitializer.ShowBackToMainMenuScreenAdd();
 	}
 

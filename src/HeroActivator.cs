@@ -46,15 +46,14 @@ public class HeroActivator : MonoBehaviour {
 			
 		} else {
 			
-			Debug.Log("Selecting Spiderman");
+			Debug.Log("Selecting Hulk");
 			
-			Destroy(Hulk);
-			Spiderman.SetActive(true);
-			kickBtn.gameObject.SetActive(true);
-			DisAppearBtn.gameObject.SetActive(false);
-			playerAvatar.GetComponent<Image>().overrideSprite = null;
-			punchBtn.transform.GetChild(0).GetComponent<Image>().color = buttonsColorForSpider;
-			jumpBtn.transform.GetChild(0).GetComponent<Image>().color = buttonsColorForSpider;
+			Destroy(Spiderman);
+			Hulk.SetActive(true);
+			kickBtn.gameObject.SetActive(false);
+			DisAppearBtn.gameObject.SetActive(true);
+			playerAvatar.GetComponent<Image>().overrideSprite = hulkAvatar;
+			punchBtn.transform.GetChild(0).GetComponent<Image>().color = buttonsColorForHulk;
 			jumpBtn.transform.GetChild(0).GetComponent<Image>().color = buttonsColorForHulk;
 			
 			

@@ -10,16 +10,12 @@ public class HeroSelection : MonoBehaviour
 	void Start ()
     {
        
-		// Both values are read before the writes below, so the marker reflects the last saved
-		// choice.
+		// The saved choice is kept, so the marker reflects the last saved choice.
 		int _spiderVal = PlayerPrefs.GetInt (ConstantsVariable.SpidermanCharacterPref);
 		int _hulkVal = PlayerPrefs.GetInt (ConstantsVariable.HulkCharacterPref);
     
 
 		
-		PlayerPrefs.SetInt (ConstantsVariable.SpidermanCharacterPref, 0);
-		PlayerPrefs.SetInt (ConstantsVariable.HulkCharacterPref, 1);
-	
 		// Spiderman wins if both keys read 1; with neither set, Hulk is the default.
 		if (_spiderVal == 1) {
 

@@ -23,7 +23,55 @@ public class GameTests
     static bool State (GameObject hero, string name) => hero.GetComponent<Animator> ().GetCurrentAnimatorStateInfo (0).IsName (name);
 
     [Fact]
-    public void HeroControls_Spiderman_PunchJumpAndSwingCamera ()
+    public void HeroSelection_KeepsTheSavedChoiceAndMovesTheMarker ()
+    {
+        var selection = HeroSelectionScreen ();
+        Run (0.1f);
+        AssertChosen (selection, spiderman: false);
+        selection.spiderSelectBtn.GetComponent<Button> ().onClick.Invoke ();
+        AssertChosen (selection, spiderman: true);
+
+        Application.LoadLevel ("Menu");
+        selection = HeroSelectionScreen ();
+        Run (0.1f);
+        AssertChosen (selection, spiderman: true);
+        selection.hulkSelectBtn.GetComponent<Button> ().onClick.Invoke ();
+        AssertChosen (selection, spiderman: false);
+        selection.CloseHeroSelection ();
+        Assert.False (selection.gameObject.activeSelf);
+    }
+
+    static void AssertChosen (HeroSelection selection, bool spiderman)
+    {
+        Assert.Equal (spiderman, selection.spiderSelectBtn.transform.GetChild (1).gameObject.activeSelf);
+        Assert.Equal (!spiderman, selection.hulkSelectBtn.transform.GetChild (1).gameObject.activeSelf);
+        Assert.Equal (spiderman ? 0 : 1, PlayerPrefs.GetInt (ConstantsVariable.HulkCharacterPref));
+    }
+
+    [Theory]
+    [InlineData (true)]
+    [InlineData (false)]
+    public void HeroActivation_ActivatesTheChosenHeroAndFitsTheButtons (bool spiderman)
+    {
+        if (spiderman) PlayerPrefs.SetInt (ConstantsVariable.SpidermanCharacterPref, 1);
+        var heroes = Gameplay ().heroes;
+        Run (0.1f);
+
+        var (hero, other) = spiderman ? (heroes.Spiderman, heroes.Hulk) : (heroes.Hulk, heroes.Spiderman);
+        Assert.True (hero.activeSelf);
+        Assert.True (other == null);
+        Assert.Equal (spiderman, heroes.kickBtn.gameObject.activeSelf);
+        Assert.Equal (!spiderman, heroes.DisAppearBtn.gameObject.activeSelf);
+        Assert.Same (spiderman ? null : heroes.hulkAvatar, heroes.playerAvatar.GetComponent<Image> ().overrideSprite);
+        var tint = spiderman ? heroes.buttonsColorForSpider : heroes.buttonsColorForHulk;
+        Assert.Equal (tint, heroes.punchBtn.transform.GetChild (0).GetComponent<Image> ().color);
+        Assert.Equal (tint, heroes.jumpBtn.transform.GetChild (0).GetComponent<Image> ().color);
+        heroes.jumpBtn.onClick.Invoke ();
+        Assert.True (State (hero, spiderman ? "ComboAction" : "jumping"));
+    }
+
+    [Fact]
+    public void HeroControls_Spiderman_PunchAndSwingCamera ()
     {
         PlayerPrefs.SetInt (ConstantsVariable.SpidermanCharacterPref, 1);
         var heroes = Gameplay ().heroes;
@@ -31,8 +79,6 @@ public class GameTests
 
         heroes.punchBtn.onClick.Invoke ();
         Assert.True (State (heroes.Spiderman, "Punching"));
-        heroes.jumpBtn.onClick.Invoke ();
-        Assert.True (State (heroes.Spiderman, "ComboAction"));
 
         heroes.swingBtn.onClick.Invoke ();
         Assert.True (State (heroes.Spiderman, "SpiderSwing"));
@@ -199,7 +245,7 @@ public class GameTests
     }
 
     [Fact]
-    public void ExitDialog_OpeningPauses_NoResumesAndCloses ()
+    public void ExitDialog_OpeningPauses_NoCloses_YesLoadsTheChosenScene ()
     {
         var dialog = Make ("Exit dialog").AddComponent<ExitButtonGameplayHandler> ();
         Run (0.1f);
@@ -209,6 +255,13 @@ public class GameTests
         dialog.ExitGameplayNoPressed ();
         Assert.Equal (1, Time.timeScale);
         Assert.True (dialog == null);
+
+        dialog = Make ("Exit dialog").AddComponent<ExitButtonGameplayHandler> ();
+        Run (0.1f);
+        dialog.GameplayExitSceneName = "Garage";
+        dialog.ExitGameplayYesPressed ();
+        Assert.Equal (1, Time.timeScale);
+        Assert.Equal ("Garage", Application.loadedLevelName);
     }
 
     [Fact]
