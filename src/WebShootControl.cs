@@ -44,7 +44,7 @@ public class WebShootControl : MonoBehaviour {
             _lineRenderer.SetPosition(1, hit.point);
             Debug.Log(hit.point);
             Quaternion rotation = Quaternion.FromToRotation(Vector3.up, hit.normal);
-            GameObject hitMark = Instantiate(hitmarkPrefab, hit.point, rotation) as GameObject;
+            GameObject hitMark = Instantiate(hitmarkPrefab, hit.point, rotation);
             Destroy(hitMark, 3);
 
             Debug.Log("Collided Obj tag: " + hit.collider.name);
