@@ -11,18 +11,16 @@ public class HeroSelection : MonoBehaviour
     {
        
 		// The saved choice is kept, so the marker reflects the last saved choice.
-		int _spiderVal = PlayerPrefs.GetInt (ConstantsVariable.SpidermanCharacterPref);
-		int _hulkVal = PlayerPrefs.GetInt (ConstantsVariable.HulkCharacterPref);
     
 
 		
 		// Spiderman wins if both keys read 1; with neither set, Hulk is the default.
-		if (_spiderVal == 1) {
+		if (PlayerPrefs.GetInt (ConstantsVariable.SpidermanCharacterPref) == 1) {
 
 			// Child 1 of each select button is its selection marker.
 			spiderSelectBtn.transform.GetChild(1).gameObject.SetActive(true);
 		
-		} else if (_hulkVal == 1) {
+		} else if (PlayerPrefs.GetInt (ConstantsVariable.HulkCharacterPref) == 1) {
 			
 			hulkSelectBtn.transform.GetChild(1).gameObject.SetActive(true);
 		
